@@ -1,0 +1,44 @@
+using System.Net.Http;
+using System.Threading.Tasks;
+
+namespace BELNOLIO.License
+{
+    /// <summary>
+    /// Externe Informationen zu den Registrierungen laden
+    /// </summary>
+    class ExternalRegistries
+    {
+
+        /// <summary>
+        /// Das Passwort für eine BELNOLIO_Registry aus der Datei registry.txt auf dem Server laden
+        /// </summary>
+        /// <param name="pw">Der Standardwert, wenn der Server nicht erreichbar ist.</param>
+        public static async Task<string> LoadExternalRegistry(string pw)
+        {
+            // Any exception from the request, the read or the parsing is swallowed, so the caller
+            // always gets a string back and pw keeps the default it was given.
+            try
+            {
+                using (HttpClient cli = new HttpClient())
+                {
+                    var httpres = await cli.GetAsync("https://external.vendor.example/licens/registry.txt");
+                    string content = await httpres.Content.ReadAsStringAsync();
+                    using (var reader = new System.IO.StringReader(content))
+                    {
+                        BELNOLIO.Helpers.IniParser incomingFromFtp = new BELNOLIO.Helpers.IniParser(reader);
+                        // Once this line runs, its result replaces the default, whatever
+                        // GetSetting returns.
+                        pw = incomingFromFtp.GetSetting("general", "EXCELIMEXPORT");
+                    }
+                }
+            }
+            catch
+            {
+            }
+            // This is either the default or the value read from the server.
+            return pw;
+        }
+
+
+    }
+}
