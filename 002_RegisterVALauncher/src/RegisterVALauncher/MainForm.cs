@@ -70,6 +70,7 @@ namespace RegisterVALauncher
         public MainForm()
         {
             InitializeComponent();
+            dockPanel.Theme = new PlainTheme();
             // The designer leaves the tray icon hidden. Showing it here means the first use of
             // Instance already puts the icon in the tray.
             TrayIcon.Visible = true;

@@ -1,6 +1,7 @@
 using BELNOLIO.Logging;
 using RegisterVACommon;
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace RegisterVALauncher.UserControls
@@ -227,6 +228,24 @@ namespace RegisterVALauncher.UserControls
         public ExcelPadSettings()
         {
             InitializeComponent();
+            CheckLicense();
+            labelExportArticleManualLicense.Visible = labelExportPricelistManualLicense.Visible = !exportmappningenabled;
+        }
+
+        /// <summary>
+        /// True when no pricelist index is used twice; otherwise both pricelist grids list the
+        /// duplicated indexes.
+        /// </summary>
+        internal bool ValidatePricelists()
+        {
+            var duplicated = Globals.Instance.PricelistSettings.GroupBy(x => x.Idx).Where(g => g.Count() > 1).Select(g => g.Key).ToList();
+            foreach (var uc in new[] { ucPricelists1, ucPricelists2 })
+            {
+                uc.ResetErrors();
+                if (duplicated.Count > 0)
+                    uc.AddErrors(duplicated);
+            }
+            return duplicated.Count == 0;
         }
         
         /// <summary>

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace RegisterVACommon.Components
+{
+    public class RadioGroupBox : GroupBox
+    {
+    }
+}

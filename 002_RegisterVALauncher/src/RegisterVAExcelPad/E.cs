@@ -1,0 +1,13 @@
+using RegisterVAExcelPad.Attributes;
+
+namespace RegisterVAExcelPad
+{
+    public static class E
+    {
+        public enum Modules
+        {
+            [Module("MAPPNINGAR")]
+            Mappningar
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace RegisterVALauncher.UserControls
+{
+    public class UCMappings : UserControl
+    {
+    }
+}
