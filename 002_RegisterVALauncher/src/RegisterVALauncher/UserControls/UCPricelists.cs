@@ -47,9 +47,10 @@ namespace RegisterVALauncher.UserControls
             try {
                 var fetchedList = ApplicationController.LoadPricelistsFromVisma();
                 var dataSourceOverWriteFromProject = this.DataSource;
-                // Mono's DataGridView fails when an empty bound list gets its first rows, so the
-                // grid is unbound while the list changes.
-                bs1.DataSource = typeof(PricelistSetting);
+                // Mono's DataGridView fails when an empty bound list gets its first rows, so an
+                // empty list is unbound while it changes.
+                var wasEmpty = dataSourceOverWriteFromProject.Count == 0;
+                if (wasEmpty) bs1.DataSource = typeof(PricelistSetting);
 
                 // Taken before any additions, so new lists are numbered upward from the highest
                 // existing index: with indexes 1, 3 and 7, two new lists get 8 and 9. An empty
@@ -71,7 +72,7 @@ namespace RegisterVALauncher.UserControls
                         dataSourceOverWriteFromProject.Add(item);
                     }
                 }
-                DataSource = dataSourceOverWriteFromProject;
+                if (wasEmpty) DataSource = dataSourceOverWriteFromProject;
 
             } catch (Exception ex) {
                 MessageBox.Show("Kunde inte hämta prislistor: " + ex.Message);
