@@ -38,6 +38,7 @@ namespace RegisterVALauncher
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(MainForm.Instance);
+            Globals.Instance.Save();
         }
     }
 }

@@ -49,7 +49,7 @@ namespace BELNOLIO.WebUpdating
             if (version == null)
                 throw new InvalidDataException("Uppdateringsservern angav ingen version.");
             var offered = new Version(version);
-            var running = AssemblyName.GetAssemblyName(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exeName)).Version;
+            var running = AssemblyName.GetAssemblyName(Path.Combine(Path.GetDirectoryName(typeof(UpdateController).Assembly.Location), exeName)).Version;
 
             FoundVersion = offered.ToString();
             offeredFiles = (ini.GetSetting("update", "files") ?? "").Split(',').Select(f => f.Trim()).Where(f => f.Length > 0).ToArray();

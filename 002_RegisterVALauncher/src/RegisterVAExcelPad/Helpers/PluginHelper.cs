@@ -10,7 +10,7 @@ namespace RegisterVAExcelPad.Helpers
     {
         static List<IFileConverter> converters;
 
-        public static string PluginFolder => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins");
+        public static string PluginFolder => Path.Combine(Path.GetDirectoryName(typeof(PluginHelper).Assembly.Location), "Plugins");
 
         /// <summary>
         /// Copies a plugin assembly into the plugin folder; it is loaded at the next start.

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using BELNOLIO.Logging;
+using BELNOLIO.Logging.EventLog;
+using BELNOLIO.WebUpdating;
+using RegisterVALauncher;
+using RegisterVALauncher.Properties;
+using Xunit;
+
+public class UpdateTests
+{
+    const string AppId = "se.belnolio.registerva";
+
+    static LocalServer Serve(string version)
+    {
+        var server = new LocalServer();
+        server.Files[AppId + "/update.ini"] = Encoding.UTF8.GetBytes($"[update]\nversion={version}\nfiles=Setup.exe, Readme.txt\n");
+        server.Files[AppId + "/Setup.exe"] = new byte[150000];
+        server.Files[AppId + "/Readme.txt"] = Encoding.UTF8.GetBytes("Nyheter");
+        Settings.Default["UpdateBaseURI"] = server.Url;
+        return server;
+    }
+
+    [Fact]
+    public void NewerVersion_IsFoundAndDownloadedWithProgress()
+    {
+        using (Serve("99.0"))
+        {
+            var uc = UpdateController.Instance;
+            uc.AppDataFolder = App.TempFolder();
+            Assert.True(uc.SearchForUpdate(AppId, "RegisterVALauncher.exe"));
+            Assert.Equal("99.0", uc.FoundVersion);
+
+            var progress = new List<string>();
+            int steps = 0;
+            EventHandler<DownloadProgressEventArgs> onProgress = (s, e) => progress.Add($"{e.CurrentFile} {e.NiceBytesDownloaded}");
+            EventHandler<ProgressEventStepEventArgs> onStep = (s, e) => steps++;
+            uc.OnDownloadProgress += onProgress;
+            LogController.Instance.OnTaskProgressEventStep += onStep;
+            try
+            {
+                App.Ui(() => uc.FetchUpdate(AppId, uc.GetWorkFolder(AppId, true)));
+            }
+            finally
+            {
+                uc.OnDownloadProgress -= onProgress;
+                LogController.Instance.OnTaskProgressEventStep -= onStep;
+            }
+            Assert.Equal(new[] { "Setup.exe", "Readme.txt" }, uc.FoundFiles.Select(Path.GetFileName));
+            Assert.Equal(150000, new FileInfo(uc.FoundFiles[0]).Length);
+            Assert.Equal(Path.Combine(uc.AppDataFolder, "Updates", AppId), Path.GetDirectoryName(uc.FoundFiles[0]));
+            Assert.Contains("Setup.exe 146,5 kB", progress);
+            Assert.Equal(2, steps);
+            Assert.Equal("Hämtar uppdatering Readme.txt (7 B)", App.Ui(() => MainForm.Instance.TrayIcon.Text));
+        }
+    }
+
+    [Fact]
+    public void SameOrOlderVersion_IsNoUpdate()
+    {
+        foreach (var version in new[] { typeof(MainForm).Assembly.GetName().Version.ToString(), "1.9" })
+            using (Serve(version))
+                Assert.False(UpdateController.Instance.SearchForUpdate(AppId, "RegisterVALauncher.exe"));
+    }
+
+    [Fact]
+    public void ManifestWithoutVersion_Throws()
+    {
+        using (var server = new LocalServer())
+        {
+            server.Files[AppId + "/update.ini"] = Encoding.UTF8.GetBytes("[update]\nfiles=Setup.exe\n");
+            Settings.Default["UpdateBaseURI"] = server.Url;
+            Assert.Throws<InvalidDataException>(() => UpdateController.Instance.SearchForUpdate(AppId, "RegisterVALauncher.exe"));
+        }
+    }
+}
