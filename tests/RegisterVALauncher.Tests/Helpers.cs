@@ -84,7 +84,15 @@ static class App
     public static T Ui<T>(Func<T> f)
     {
         _ = Company;
-        return (T)MainForm.Instance.Invoke(f);
+        try
+        {
+            return (T)MainForm.Instance.Invoke(f);
+        }
+        catch (TargetInvocationException e)
+        {
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            throw;
+        }
     }
 
     public static void Ui(Action a) => Ui<object>(() => { a(); return null; });
