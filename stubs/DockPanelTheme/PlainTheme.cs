@@ -79,6 +79,24 @@ namespace WeifenLuo.WinFormsUI.Docking
                 int min = 3 * TextHeight(this);
                 base.SetBoundsCore(x, y, Math.Max(width, min), Math.Max(height, min), specified);
             }
+
+            /// <summary>
+            /// A content docked to fill the pane would lie under the caption and the tabs; the
+            /// padding keeps it to the content area.
+            /// </summary>
+            protected override void OnLayout(LayoutEventArgs e)
+            {
+                base.OnLayout(e);
+                int top = 0, bottom = 0;
+                foreach (Control c in Controls)
+                    if ((c is DockPaneCaptionBase || c is DockPaneStripBase) && c.Visible && c.Height > 0)
+                    {
+                        if (c.Top == 0) top = Math.Max(top, c.Bottom);
+                        else bottom = Math.Max(bottom, Height - c.Top);
+                    }
+                var padding = new Padding(0, top, 0, bottom);
+                if (Padding != padding) Padding = padding;
+            }
         }
 
         class PlainDockWindow : DockWindow

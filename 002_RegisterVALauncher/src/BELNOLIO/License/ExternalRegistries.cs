@@ -15,8 +15,8 @@ namespace BELNOLIO.License
         /// <param name="pw">Der Standardwert, wenn der Server nicht erreichbar ist.</param>
         public static async Task<string> LoadExternalRegistry(string pw)
         {
-            // Any exception from the request, the read or the parsing is swallowed, so the caller
-            // always gets a string back and pw keeps the default it was given.
+            // Any exception from the request, the read or the parsing is swallowed, so pw keeps the
+            // default it was given.
             try
             {
                 using (HttpClient cli = new HttpClient())
@@ -26,9 +26,8 @@ namespace BELNOLIO.License
                     using (var reader = new System.IO.StringReader(content))
                     {
                         BELNOLIO.Helpers.IniParser incomingFromFtp = new BELNOLIO.Helpers.IniParser(reader);
-                        // Once this line runs, its result replaces the default, whatever
-                        // GetSetting returns.
-                        pw = incomingFromFtp.GetSetting("general", "EXCELIMEXPORT");
+                        // An answer without the key (or an error page) keeps the default.
+                        pw = incomingFromFtp.GetSetting("general", "EXCELIMEXPORT") ?? pw;
                     }
                 }
             }
