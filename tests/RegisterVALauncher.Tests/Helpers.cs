@@ -78,6 +78,12 @@ static class App
         ui.SetApartmentState(ApartmentState.STA);
         ui.Start();
         Assert.True(ready.WaitOne(60000), "MainForm did not start");
+        // Closed before the runner exits, so no window is left for the finalizers once X is gone.
+        AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+        {
+            MainForm.Instance.Invoke(new Action(MainForm.Instance.Close));
+            ui.Join(10000);
+        };
         return folder;
     }
 

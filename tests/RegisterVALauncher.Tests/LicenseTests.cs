@@ -61,6 +61,8 @@ public class LicenseTests
             Assert.Same(ModuleInfo.Instance.Page, form.CurrentModule);
             Assert.Equal(DockState.Document, ModuleInfo.Instance.Page.DockState);
             Assert.True(before.IsHidden);
+            before.Dispose();
+            App.Field<ToolStripMenuItem>(form, "excelimexportmenu").Visible = false;
         });
     }
 

@@ -49,6 +49,7 @@ namespace RegisterVALauncher.Dialogs
             {
                 if (!File.Exists(tbSource.Text))
                     throw new FileNotFoundException("Välj en fil att konvertera.");
+                saveFileDialog1.InitialDirectory = Path.GetDirectoryName(Path.GetFullPath(tbSource.Text));
                 saveFileDialog1.FileName = Path.GetFileNameWithoutExtension(tbSource.Text) + "_konverterad" + Path.GetExtension(tbSource.Text);
                 if (saveFileDialog1.ShowDialog() != DialogResult.OK)
                     return;
