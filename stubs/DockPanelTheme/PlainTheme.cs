@@ -114,8 +114,10 @@ namespace WeifenLuo.WinFormsUI.Docking
 
             protected override void OnPaint(PaintEventArgs e)
             {
-                e.Graphics.FillRectangle(DockPane.IsActivated ? SystemBrushes.ActiveCaption : SystemBrushes.InactiveCaption, ClientRectangle);
-                TextRenderer.DrawText(e.Graphics, DockPane.CaptionText, Font, ClientRectangle, DockPane.IsActivated ? SystemColors.ActiveCaptionText : SystemColors.InactiveCaptionText,
+                bool active = DockPane.IsActivated;
+                e.Graphics.FillRectangle(active ? SystemBrushes.ActiveCaption : SystemBrushes.ControlDark, ClientRectangle);
+                TextRenderer.DrawText(e.Graphics, DockPane.CaptionText, Font, ClientRectangle,
+                    active ? SystemColors.ActiveCaptionText : SystemColors.ControlLightLight,
                     TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
             }
         }
@@ -180,6 +182,8 @@ namespace WeifenLuo.WinFormsUI.Docking
         /// </summary>
         class AutoHideStrip : AutoHideStripBase
         {
+            static readonly DockState[] States = new[] { DockState.DockLeftAutoHide, DockState.DockRightAutoHide, DockState.DockTopAutoHide, DockState.DockBottomAutoHide };
+
             public AutoHideStrip(DockPanel panel) : base(panel) { }
 
             protected override int MeasureHeight() => TextHeight(this);
@@ -196,7 +200,7 @@ namespace WeifenLuo.WinFormsUI.Docking
 
             protected override Rectangle GetTabBounds(Tab tab)
             {
-                foreach (DockState state in new[] { DockState.DockLeftAutoHide, DockState.DockRightAutoHide, DockState.DockTopAutoHide, DockState.DockBottomAutoHide })
+                foreach (var state in States)
                 {
                     var strip = GetTabStripRectangle(state);
                     bool vertical = state == DockState.DockLeftAutoHide || state == DockState.DockRightAutoHide;
@@ -216,7 +220,7 @@ namespace WeifenLuo.WinFormsUI.Docking
 
             protected override IDockContent HitTest(Point point)
             {
-                foreach (DockState state in new[] { DockState.DockLeftAutoHide, DockState.DockRightAutoHide, DockState.DockTopAutoHide, DockState.DockBottomAutoHide })
+                foreach (var state in States)
                     foreach (var pane in GetPanes(state))
                         foreach (var t in pane.AutoHideTabs)
                             if (GetTabBounds(t).Contains(point)) return t.Content;
@@ -226,7 +230,7 @@ namespace WeifenLuo.WinFormsUI.Docking
             protected override void OnPaint(PaintEventArgs e)
             {
                 e.Graphics.FillRectangle(SystemBrushes.Control, ClientRectangle);
-                foreach (DockState state in new[] { DockState.DockLeftAutoHide, DockState.DockRightAutoHide, DockState.DockTopAutoHide, DockState.DockBottomAutoHide })
+                foreach (var state in States)
                     foreach (var pane in GetPanes(state))
                         foreach (var t in pane.AutoHideTabs)
                         {

@@ -14,7 +14,7 @@ namespace RegisterVAExcelPad.Modules
 
         public string Name => "ExcelImExport";
 
-        public DockContent Page => page ?? (page = new DockContent { Text = Name, HideOnClose = true, FormBorderStyle = System.Windows.Forms.FormBorderStyle.None });
+        public DockContent Page => page ?? (page = new DockContent { Text = Name, HideOnClose = true });
 
         public override string ToString() => Name;
     }

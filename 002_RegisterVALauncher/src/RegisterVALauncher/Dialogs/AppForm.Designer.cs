@@ -32,7 +32,6 @@ namespace RegisterVALauncher.Dialogs
             // 
             this.ClientSize = new System.Drawing.Size(240, 400);
             this.Controls.Add(this.lbModules);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.HideOnClose = true;
             this.Name = "AppForm";
             this.Text = "Moduler";

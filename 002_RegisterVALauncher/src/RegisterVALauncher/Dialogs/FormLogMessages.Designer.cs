@@ -32,7 +32,6 @@ namespace RegisterVALauncher.Dialogs
             // 
             this.ClientSize = new System.Drawing.Size(600, 150);
             this.Controls.Add(this.lbMessages);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.HideOnClose = true;
             this.Name = "FormLogMessages";
             this.Text = "Meddelanden";
