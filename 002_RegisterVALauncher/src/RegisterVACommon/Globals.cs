@@ -44,19 +44,29 @@ namespace RegisterVACommon
 
         public void Load()
         {
-            if (!File.Exists(SettingsFile))
-            {
-                Settings = new GlobalSettings();
-                return;
-            }
-            using (var stream = File.OpenRead(SettingsFile))
-                Settings = (GlobalSettings)new XmlSerializer(typeof(GlobalSettings)).Deserialize(stream);
+            Settings = LoadXml<GlobalSettings>(SettingsFile);
         }
 
         public void Save()
         {
-            using (var stream = File.Create(SettingsFile))
-                new XmlSerializer(typeof(GlobalSettings)).Serialize(stream, Settings);
+            SaveXml(SettingsFile, Settings);
+        }
+
+        /// <summary>
+        /// Reads a settings file written by SaveXml; a missing file gives new settings.
+        /// </summary>
+        internal static T LoadXml<T>(string file) where T : new()
+        {
+            if (!File.Exists(file))
+                return new T();
+            using (var stream = File.OpenRead(file))
+                return (T)new XmlSerializer(typeof(T)).Deserialize(stream);
+        }
+
+        internal static void SaveXml<T>(string file, T value)
+        {
+            using (var stream = File.Create(file))
+                new XmlSerializer(typeof(T)).Serialize(stream, value);
         }
     }
 }

@@ -12,8 +12,15 @@ namespace BELNOLIO.Helpers
         /// </summary>
         public static void LaunchRemoteAssistanceApp()
         {
-            var uri = Settings.Default.RemoteAssistanceURI;
-            var path = Path.Combine(FilesystemHelper.GetApplicationFolder(Defs.ApplicationFolders.Roaming), Path.GetFileName(new System.Uri(uri).LocalPath));
+            DownloadAndStart(Settings.Default.RemoteAssistanceURI, FilesystemHelper.GetApplicationFolder(Defs.ApplicationFolders.Roaming));
+        }
+
+        /// <summary>
+        /// Downloads uri into folder, under the name it has on the server, and opens the file.
+        /// </summary>
+        public static void DownloadAndStart(string uri, string folder)
+        {
+            var path = Path.Combine(folder, Path.GetFileName(new System.Uri(uri).LocalPath));
             using (var cli = new WebClient())
             {
                 cli.DownloadFile(uri, path);

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Xml.Serialization;
+using BELNOLIO.Helpers;
 using RegisterVACommon.DataTypes;
 using RegisterVALauncher.Properties;
 
@@ -21,19 +19,12 @@ namespace RegisterVACommon.Controllers
 
         public void SaveModuleSettings()
         {
-            using (var stream = File.Create(PricelistsFile))
-                new XmlSerializer(typeof(List<PricelistSetting>)).Serialize(stream, Globals.Instance.PricelistSettings);
+            Globals.SaveXml(PricelistsFile, Globals.Instance.PricelistSettings);
         }
 
         public void LoadModuleSettings()
         {
-            if (!File.Exists(PricelistsFile))
-            {
-                Globals.Instance.PricelistSettings = new List<PricelistSetting>();
-                return;
-            }
-            using (var stream = File.OpenRead(PricelistsFile))
-                Globals.Instance.PricelistSettings = (List<PricelistSetting>)new XmlSerializer(typeof(List<PricelistSetting>)).Deserialize(stream);
+            Globals.Instance.PricelistSettings = Globals.LoadXml<List<PricelistSetting>>(PricelistsFile);
         }
 
         /// <summary>
@@ -41,13 +32,7 @@ namespace RegisterVACommon.Controllers
         /// </summary>
         public static void DownloadAndOpenManual()
         {
-            var uri = Settings.Default.ManualURI;
-            var path = Path.Combine(Globals.GetProfileFolder(), Path.GetFileName(new System.Uri(uri).LocalPath));
-            using (var cli = new WebClient())
-            {
-                cli.DownloadFile(uri, path);
-            }
-            Process.Start(path);
+            RemoteAssistanceHelper.DownloadAndStart(Settings.Default.ManualURI, Globals.GetProfileFolder());
         }
     }
 }

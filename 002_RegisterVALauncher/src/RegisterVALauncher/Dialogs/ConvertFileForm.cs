@@ -36,21 +36,25 @@ namespace RegisterVALauncher.Dialogs
                 tbSource.Text = openFileDialog1.FileName;
         }
 
-        internal void ConvertTo(string targetFile)
+        string SourceFile()
         {
             if (!File.Exists(tbSource.Text))
                 throw new FileNotFoundException("Välj en fil att konvertera.");
-            ((IFileConverter)cbConverter.SelectedItem).Convert(tbSource.Text, targetFile);
+            return tbSource.Text;
+        }
+
+        internal void ConvertTo(string targetFile)
+        {
+            ((IFileConverter)cbConverter.SelectedItem).Convert(SourceFile(), targetFile);
         }
 
         void btnConvert_Click(object sender, EventArgs e)
         {
             try
             {
-                if (!File.Exists(tbSource.Text))
-                    throw new FileNotFoundException("Välj en fil att konvertera.");
-                saveFileDialog1.InitialDirectory = Path.GetDirectoryName(Path.GetFullPath(tbSource.Text));
-                saveFileDialog1.FileName = Path.GetFileNameWithoutExtension(tbSource.Text) + "_konverterad" + Path.GetExtension(tbSource.Text);
+                var source = SourceFile();
+                saveFileDialog1.InitialDirectory = Path.GetDirectoryName(Path.GetFullPath(source));
+                saveFileDialog1.FileName = Path.GetFileNameWithoutExtension(source) + "_konverterad" + Path.GetExtension(source);
                 if (saveFileDialog1.ShowDialog() != DialogResult.OK)
                     return;
                 ConvertTo(saveFileDialog1.FileName);
