@@ -7,6 +7,7 @@ ROOT="$(cd "$(dirname "$0")/.." && pwd)"
 PORT="${PORT:-8765}"
 WWW="$ROOT/stubs/webserver/www"
 dotnet build "$ROOT/RegisterVA.slnx" -v q -nologo -clp:ErrorsOnly
+mkdir -p "$WWW/support"
 mcs -out:"$WWW/uppdateringar/se.belnolio.registerva/Setup.exe" "$ROOT/stubs/Programs/StandIn.cs"
 mcs -out:"$WWW/support/Fjarrhjalp.exe" "$ROOT/stubs/Programs/StandIn.cs"
 python3 "$ROOT/stubs/webserver/server.py" --port "$PORT" --root "$WWW" --uploads "$ROOT/stubs/webserver/uploads" &
