@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using BELNOLIO.Logging;
 using BELNOLIO.Logging.EventLog;
 using BELNOLIO.WebUpdating;
@@ -55,6 +58,34 @@ public class UpdateTests
             Assert.Contains("Setup.exe 146,5 kB", progress);
             Assert.Equal(2, steps);
             Assert.Equal("Hämtar uppdatering Readme.txt (7 B)", App.Ui(() => MainForm.Instance.TrayIcon.Text));
+        }
+    }
+
+    [Fact]
+    public void UpdateBalloon_HooksOnlyTheShownBalloonsActionOnce()
+    {
+        using (Serve("99.0"))
+        {
+            UpdateController.Instance.AppDataFolder = App.TempFolder();
+            // The check reads the version of the entry assembly's file name in the program folder; here the runner is the entry.
+            File.Copy(typeof(MainForm).Assembly.Location, Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location),
+                Path.GetFileName(Assembly.GetEntryAssembly().Location)), true);
+            App.Ui(() =>
+            {
+                var tray = MainForm.Instance.TrayIcon;
+                var events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tray);
+                var key = typeof(NotifyIcon).GetField("BalloonTipClickedEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Func<string> hooked = () => string.Join(" ", events[key].GetInvocationList().Select(d => d.Method.Name));
+                Action check = () => typeof(MainForm).GetMethod("CheckForUpdateclicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(MainForm.Instance, new object[] { null, EventArgs.Empty });
+                check();
+                check();
+                Assert.Equal("AppUpdateBalloonClicked", hooked());
+                events[key].DynamicInvoke(tray, EventArgs.Empty);
+                Assert.Equal("InstallUpdateBalloonclicked", hooked());
+                check();
+                Assert.Equal("AppUpdateBalloonClicked", hooked());
+            });
         }
     }
 

@@ -454,7 +454,9 @@ namespace RegisterVALauncher
                     TrayIcon.BalloonTipText = $"Det finns en ny version, {UpdateController.Instance.FoundVersion}, tillgänglig.\n\nKlicka här för att hämta den.";
                     TrayIcon.BalloonTipIcon = ToolTipIcon.Info;
                     TrayIcon.Visible = true;
-                    // Removed again when the balloon is clicked, in AppUpdateBalloonClicked.
+                    // Only the shown balloon's handler is hooked, once, however many checks ran before.
+                    TrayIcon.BalloonTipClicked -= InstallUpdateBalloonclicked;
+                    TrayIcon.BalloonTipClicked -= AppUpdateBalloonClicked;
                     TrayIcon.BalloonTipClicked += AppUpdateBalloonClicked;
                     TrayIcon.ShowBalloonTip(BALLOON_TIP_TIMEOUT);
                 }
@@ -487,6 +489,7 @@ namespace RegisterVALauncher
                 TrayIcon.BalloonTipTitle = $"Uppdatering nedladdad";
                 TrayIcon.BalloonTipText = $"Uppdateringen har hämtats och kan nu installeras.\n\nKlicka här för att installera uppdateringen.";
                 TrayIcon.BalloonTipIcon = ToolTipIcon.Info;
+                TrayIcon.BalloonTipClicked -= InstallUpdateBalloonclicked;
                 TrayIcon.BalloonTipClicked += InstallUpdateBalloonclicked;
                 TrayIcon.ShowBalloonTip(BALLOON_TIP_TIMEOUT);
                 TrayMenuInstallUpdateItem.Enabled = true;
