@@ -11,9 +11,9 @@ public class PluginTests
     public void SamplePlugin_IsImportedLoadedOnceAndConvertsAFile_NoSourceFileIsRefused()
     {
         var dll = Path.Combine(Path.GetDirectoryName(typeof(PluginTests).Assembly.Location), "SamplePlugin.dll");
+        Assert.Same(PluginHelper.Converters, PluginHelper.Converters);
         PluginHelper.ImportPlugin(dll);
         Assert.True(File.Exists(Path.Combine(PluginHelper.PluginFolder, "SamplePlugin.dll")));
-        Assert.Same(PluginHelper.Converters, PluginHelper.Converters);
 
         var folder = App.TempFolder();
         var source = Path.Combine(folder, "artiklar.csv");

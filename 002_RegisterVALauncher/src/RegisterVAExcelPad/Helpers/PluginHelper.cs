@@ -13,7 +13,8 @@ namespace RegisterVAExcelPad.Helpers
         public static string PluginFolder => Path.Combine(Path.GetDirectoryName(typeof(PluginHelper).Assembly.Location), "Plugins");
 
         /// <summary>
-        /// Copies a plugin assembly into the plugin folder; it is loaded at the next start.
+        /// Copies a plugin assembly into the plugin folder; the converters are loaded again when next
+        /// read. An updated plugin whose assembly is already loaded takes effect at the next start.
         /// </summary>
         public static void ImportPlugin(string dll)
         {
@@ -21,10 +22,11 @@ namespace RegisterVAExcelPad.Helpers
             AssemblyName.GetAssemblyName(dll);
             Directory.CreateDirectory(PluginFolder);
             File.Copy(dll, Path.Combine(PluginFolder, Path.GetFileName(dll)), true);
+            converters = null;
         }
 
         /// <summary>
-        /// The converters of the plugins in the plugin folder, loaded once per run.
+        /// The converters of the plugins in the plugin folder, loaded once and again after an import.
         /// </summary>
         public static List<IFileConverter> Converters
         {
