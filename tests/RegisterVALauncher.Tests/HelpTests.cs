@@ -29,11 +29,13 @@ public class HelpTests
         try
         {
             ApplicationCommandLines.Apply(new[] { "/okand", "/FORETAG:/data/ftg" });
+            Globals.Instance.Load();
             Assert.Equal("/data/ftg", Globals.Instance.Settings.CompanyPath);
         }
         finally
         {
             Globals.Instance.Settings.CompanyPath = App.Company;
+            Globals.Instance.Save();
         }
     }
 

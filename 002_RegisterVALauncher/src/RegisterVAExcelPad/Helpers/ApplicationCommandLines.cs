@@ -23,8 +23,12 @@ namespace RegisterVAExcelPad.Helpers
             {
                 Name = "/foretag:",
                 Argument = "<mapp>",
-                Description = "Öppnar företaget i mappen vid denna start.",
-                Apply = value => Globals.Instance.Settings.CompanyPath = value
+                Description = "Öppnar företaget i mappen och sparar det som företag i inställningarna.",
+                Apply = value =>
+                {
+                    Globals.Instance.Settings.CompanyPath = value;
+                    Globals.Instance.Save();
+                }
             }
         };
 
