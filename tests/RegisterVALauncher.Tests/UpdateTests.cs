@@ -85,6 +85,8 @@ public class UpdateTests
                 Assert.Equal("InstallUpdateBalloonclicked", hooked());
                 check();
                 Assert.Equal("AppUpdateBalloonClicked", hooked());
+                // Hidden while X still runs: a tray icon left shown is torn down at exit, after X is gone.
+                tray.Visible = false;
             });
         }
     }
