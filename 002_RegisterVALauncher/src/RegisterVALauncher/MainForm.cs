@@ -391,8 +391,10 @@ namespace RegisterVALauncher
         {
             try
             {
-                var dlg = new EnvInfoDialog();
-                dlg.ShowDialog();
+                using (var dlg = new EnvInfoDialog())
+                {
+                    dlg.ShowDialog();
+                }
             }
             catch (Exception x)
             {
@@ -676,14 +678,16 @@ namespace RegisterVALauncher
             try
             {
                 PrivelegeHelper.ExecuteAsAdministratorIfNeeded();
-                var dlg = new OpenFileDialog()
+                using (var dlg = new OpenFileDialog()
                 {
                     Filter = "Dll-filer (.dll) |*.dll"
-                };
-                if (DialogResult.OK == dlg.ShowDialog())
+                })
                 {
-                    PluginHelper.ImportPlugin(dlg.FileName);
-                    MessageBox.Show("Om du uppdaterade pluginet behöver du starta om programmet.");
+                    if (DialogResult.OK == dlg.ShowDialog())
+                    {
+                        PluginHelper.ImportPlugin(dlg.FileName);
+                        MessageBox.Show("Om du uppdaterade pluginet behöver du starta om programmet.");
+                    }
                 }
             }
             catch (Exception ex)

@@ -80,7 +80,7 @@ namespace RegisterVALauncher.UserControls
         }
 
         /// <summary>
-        /// Labels are appended to any already shown; ResetErrors removes them.
+        /// Labels are appended to any already shown; ResetErrors removes and disposes them.
         /// </summary>
         internal void AddErrors(IEnumerable<int> duplicated)
         {
@@ -99,6 +99,7 @@ namespace RegisterVALauncher.UserControls
 
         internal void ResetErrors()
         {
+            foreach (var errLabel in pErrors.Controls.Cast<Control>().ToList()) errLabel.Dispose();
             pErrors.Controls.Clear();
             pErrors.Visible = false;
         }
