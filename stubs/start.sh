@@ -13,7 +13,7 @@ mcs -out:"$WWW/support/Fjarrhjalp.exe" "$ROOT/stubs/Programs/StandIn.cs"
 python3 "$ROOT/stubs/webserver/server.py" --port "$PORT" --root "$WWW" --uploads "$ROOT/stubs/webserver/uploads" &
 SERVER=$!
 trap 'kill $SERVER' EXIT
-BIN="$ROOT/002_RegisterVALauncher/src/RegisterVALauncher/bin/Debug/net48"
+BIN="$ROOT/RegisterVALauncher/src/RegisterVALauncher/bin/Debug/net48"
 sed -i "s#https://external.vendor.example/#http://127.0.0.1:$PORT/#" "$BIN/RegisterVALauncher.exe.config"
 export MONO_IOMAP=all
 RUN=(mono "$BIN/RegisterVALauncher.exe" "/foretag:$ROOT/stubs/VismaAdk/Foretag" "$@")
